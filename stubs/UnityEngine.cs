@@ -9,7 +9,7 @@ namespace UnityEngine {
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
 		public string tag => gameObject.tag;
-		public T GetComponent<T> () => gameObject.components.OfType<T> ().FirstOrDefault ();
+		public T GetComponent<T> () => gameObject.GetComponent<T> ();
 	}
 
 	public class MonoBehaviour : Component { }
@@ -35,7 +35,7 @@ namespace UnityEngine {
 		public static readonly List<GameObject> scene = new List<GameObject> ();
 		public string name, tag;
 		public readonly Transform transform = new Transform ();
-		internal readonly List<Component> components = new List<Component> ();
+		readonly List<Component> components = new List<Component> ();
 
 		public GameObject (string name) {
 			this.name = name;
@@ -50,6 +50,8 @@ namespace UnityEngine {
 			components.Add (component);
 			return component;
 		}
+
+		public T GetComponent<T> () => components.OfType<T> ().FirstOrDefault ();
 
 		// calls the method of that name, private ones too, on each component, with the value where it takes one
 		public void SendMessage (string methodName, object value = null) {
